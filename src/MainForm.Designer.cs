@@ -322,7 +322,7 @@ namespace ModbusTcpServer
             this.tabSlaves.HotTrack = true;
             this.tabSlaves.Location = new System.Drawing.Point(0, 25);
             this.tabSlaves.Name = "tabSlaves";
-            this.tabSlaves.Padding = new System.Drawing.Point(0, 0);
+            this.tabSlaves.Padding = new System.Drawing.Point(0, 3);
             this.tabSlaves.SelectedIndex = 0;
             this.tabSlaves.Size = new System.Drawing.Size(984, 641);
             this.tabSlaves.TabIndex = 5;

@@ -38,13 +38,15 @@ namespace ModbusTcpServer
                 timer1.Enabled = true;
 
                 // The buttons and timer are switched before the server starts. If the start
-                // throws, they are left in the open state and only a message box is shown.
+                // throws, the catch puts them back as a close does.
                 OpenModbusServer((UInt16)tsncPort.Value);
 
                
             }
             catch (Exception ex)
             {
+                this.tscMode.Enabled = true;
+                colseComPort(true);
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);            
             }
 
@@ -201,7 +203,8 @@ namespace ModbusTcpServer
         /// <summary>
         /// Returns the first id, counting up from the given one, that no tab title already uses.
         /// Past 247 it wraps to 1. With tabs "1","2","3" and id 2 it tries 3, then 4, and returns
-        /// 4. A tab title that does not parse counts as 0, so an id of 0 collides with it.
+        /// 4. The " *" change mark is left out of the title; a title that does not parse counts as
+        /// 0, so an id of 0 collides with it.
         /// </summary>
         private int getValidId(int id)
         {
@@ -214,7 +217,7 @@ namespace ModbusTcpServer
                 for (int i = 0; i < tabSlaves.TabPages.Count; i++)
                 {
                     int Id = 0;
-                    int.TryParse(tabSlaves.TabPages[i].Text, out Id);
+                    int.TryParse(tabSlaves.TabPages[i].Text.TrimEnd(' ', '*'), out Id);
                     if (id == Id)
                     {
                         id = Id + 1;
@@ -244,7 +247,7 @@ namespace ModbusTcpServer
             for (int i = 0; i < tabSlaves.TabPages.Count; i++)
             {
                 int Id = 0;
-                int.TryParse(tabSlaves.TabPages[i].Text, out Id);
+                int.TryParse(tabSlaves.TabPages[i].Text.TrimEnd(' ', '*'), out Id);
                 if (ndId == Id)
                 {
                     ndId = Id + 1;
@@ -296,10 +299,10 @@ namespace ModbusTcpServer
                 if (MessageBox.Show("要刪除站號 " + tabSlaves.SelectedTab.Text + "?", "刪除", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     byte Id = 0;
-                    // The selected tab title is read back as the station address. Only the first
-                    // slave with that address is removed from slaveArr, and its tab is then
-                    // removed too.
-                    byte.TryParse(tabSlaves.SelectedTab.Text, out Id);
+                    // The selected tab title, without the " *" change mark, is read back as the
+                    // station address. Only the first slave with that address is removed from
+                    // slaveArr, and its tab is then removed too.
+                    byte.TryParse(tabSlaves.SelectedTab.Text.TrimEnd(' ', '*'), out Id);
 
                     for (int i = 0; i < slaveArr.Count; i++)
                     {

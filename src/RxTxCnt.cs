@@ -66,11 +66,11 @@ namespace ModbusTcpServer
             cntArr = new ArrayList();
             int nLabel = 8;
             // Counts columns of 8 labels, e.g. 10 pages give (10 + 7) / 8 = 2 columns. With no
-            // pages this is 0 and Width / nRow throws DivideByZeroException.
+            // pages this is 0, and the width is then divided as for one column.
             int nRow = (TabPages.Count + nLabel - 1) / 8;
             int curRow = 0;
             int curCol = 0;
-            int dx = Width / nRow;
+            int dx = Width / Math.Max(nRow, 1);
             int dy = (Height - 20) / nLabel;
             for (int i = 0; i < TabPages.Count; i++)
             {
@@ -84,8 +84,9 @@ namespace ModbusTcpServer
                 lbl2.Location = new Point(dx*curCol + 50, dy*curRow + 6);
                 lbl2.Size = new Size(33, 12);
                 int id = 0;
-                // The tag is the page text as a number; non-numeric text gives 0.
-                int.TryParse(lbl.Text, out id);
+                // The tag is the page text, without the " *" change mark, as a number; non-numeric
+                // text gives 0.
+                int.TryParse(lbl.Text.TrimEnd(' ', '*'), out id);
                 lbl2.Tag = id;
                 cntArr.Add(lbl2);
                 Controls.Add(lbl);
@@ -106,10 +107,13 @@ namespace ModbusTcpServer
         {
             Sec++;
             this.Text = Sec.ToString();
-            while (CommMessageCenter.addrArray.Count > 0)
+            lock (CommMessageCenter.addrArray)
             {
-                inc(CommMessageCenter.addrArray[0]);
-                CommMessageCenter.addrArray.RemoveAt(0);
+                while (CommMessageCenter.addrArray.Count > 0)
+                {
+                    inc(CommMessageCenter.addrArray[0]);
+                    CommMessageCenter.addrArray.RemoveAt(0);
+                }
             }
         }
 

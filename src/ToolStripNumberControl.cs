@@ -33,6 +33,15 @@ namespace ModbusTcpServer
         public event System.EventHandler ValueChanged;
 
         /// <summary>
+        /// Without AutoSize the item keeps the size it was given; Mono's tool strip layout would
+        /// otherwise shrink it to the spinner's width.
+        /// </summary>
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size constrainingSize)
+        {
+            return AutoSize ? base.GetPreferredSize(constrainingSize) : Size;
+        }
+
+        /// <summary>
         /// Hands out the hosted control typed only as Control.
         /// </summary>
         public Control NumericUpDownControl

@@ -11,12 +11,12 @@ namespace ModbusTcpServer
 
         bool newValue = false;
         /// <summary>
-        /// The getter reads the displayed state from picC0.Tag, while the setter stores only the
-        /// pending newValue. A write stays invisible to the getter until CheckChanged runs.
+        /// As in UcRegister, the getter returns the pending value, which CheckChanged later
+        /// shows.
         /// </summary>
         public bool Value
         {
-            get { return picC0.Tag is String && (string)picC0.Tag == "ON"; }
+            get { return newValue; }
             set
             {
                 if (value != newValue)

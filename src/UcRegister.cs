@@ -72,18 +72,24 @@ namespace ModbusTcpServer
                 // The mode is inferred from the box's Minimum alone.
                 return (numR0.Minimum == 0);
             }
+            // Only the display changes: the new range would clamp the shown value, so the box is
+            // detached from newValue while the same 16 bits are shown in the new format.
             set
             {
+                numR0.ValueChanged -= numR0_ValueChanged;
                 if (value)
                 {
                     numR0.Maximum = 65535;
                     numR0.Minimum = 0;
+                    numR0.Value = newValue;
                 }
                 else
                 {
                     numR0.Maximum = 32767;
                     numR0.Minimum = -32768;
+                    numR0.Value = (short)newValue;
                 }
+                numR0.ValueChanged += numR0_ValueChanged;
             }
         }
 
