@@ -77,12 +77,12 @@ namespace ModbusTcpServer
                 Label lbl = new Label();
                 lbl.Text = TabPages[i].Text;
                 lbl.Location = new Point(dx*curCol + 10, dy*curRow + 6);
-                lbl.Size = new Size(33, 12);
+                lbl.Size = new Size(33, 15);
                 Label lbl2 = new Label();
                 lbl2.Text = "0";
                 lbl2.ForeColor = Color.DarkCyan;
                 lbl2.Location = new Point(dx*curCol + 50, dy*curRow + 6);
-                lbl2.Size = new Size(33, 12);
+                lbl2.Size = new Size(33, 15);
                 int id = 0;
                 // The tag is the page text, without the " *" change mark, as a number; non-numeric
                 // text gives 0.
