@@ -16,7 +16,8 @@ namespace ModbusTcpServer
         public static List<int> addrArray = new List<int>();
 
         /// <summary>
-        /// Communication messages and their colours, drained oldest first by commLog.
+        /// Communication messages and their colours, drained oldest first by commLog. Only the
+        /// newest 1000 are kept while no log drains them.
         /// </summary>
         public static List<KeyValuePair<string, Color>> msgArray = new List<KeyValuePair<string, Color>>();
 
@@ -41,6 +42,10 @@ namespace ModbusTcpServer
         {
             lock (addrArray)
             {
+                if (msgArray.Count >= 1000)
+                {
+                    msgArray.RemoveAt(0);
+                }
                 msgArray.Add(new KeyValuePair<string, Color>(msg, color));
                 lastMessage = msg;
             }

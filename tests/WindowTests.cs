@@ -112,7 +112,9 @@ namespace ModbusTcpServer.Tests
                 });
                 Helpers.Click(form, "tcbAdd");
                 CollectionAssert.AreEqual(new[] { "1", "5", "6", "7" }, Tabs(form).TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
-                Assert.AreEqual(64, ((RtuSlave)Tabs(form).TabPages[3].Controls[0]).Controls[0].Controls[1].Controls[0].Controls.Count);
+                RtuSlave added = (RtuSlave)Tabs(form).TabPages[3].Controls[0];
+                Assert.AreEqual(64, Helpers.Get<FlowLayoutPanel>(added, "flpCoil").Controls.Count);
+                Assert.AreEqual(64, Helpers.Get<FlowLayoutPanel>(added, "flpRegister").Controls.Count);
                 CollectionAssert.AreEqual(new byte[] { 3, 2, 0, 0 }, form.mbData.getResponse(Helpers.Tcp(7, 3, 0, 0, 0, 1)).Skip(7).ToArray());
 
                 Helpers.OnDialog("Form_Input", f => f.DialogResult = DialogResult.Cancel);
