@@ -98,6 +98,7 @@ namespace ModbusTcpServer
         /// </summary>
         byte[] getPdu(byte addr, byte[] frame, int p)
         {
+            // Several clients' threads are served one request at a time.
             lock (slaves)
             {
                 RtuSlave slave = slaves.Find(s => s.isAddr(addr));
