@@ -47,6 +47,25 @@ namespace ModbusTcpServer.Tests
         }
 
         [Test]
+        public void HandEditedStation_IsWhatClientsRead()
+        {
+            using (MainForm form = Helpers.ShowMain())
+            {
+                form.OpenModbusServer(Helpers.FreePort());
+                RtuSlave slave = (RtuSlave)form.Controls.Find("tabSlaves", true)[0].Controls[0].Controls[0];
+                PictureBox coil = Helpers.Get<PictureBox>(Helpers.Get<FlowLayoutPanel>(slave, "flpCoil").Controls[3], "picC0");
+                Helpers.Call(coil, "OnClick", System.EventArgs.Empty);
+                Helpers.Get<NumericUpDown>(Helpers.Get<FlowLayoutPanel>(slave, "flpRegister").Controls[2], "numR0").Value = -2;
+
+                CollectionAssert.AreEqual(new byte[] { 1, 1, 0x08 }, form.mbData.getResponse(Helpers.Tcp(1, 1, 0, 0, 0, 8)).Skip(7).ToArray());
+                CollectionAssert.AreEqual(new byte[] { 3, 2, 0xFF, 0xFE }, form.mbData.getResponse(Helpers.Tcp(1, 3, 0, 2, 0, 1)).Skip(7).ToArray());
+                Helpers.Call(coil, "OnClick", System.EventArgs.Empty);
+                CollectionAssert.AreEqual(new byte[] { 1, 1, 0 }, form.mbData.getResponse(Helpers.Tcp(1, 1, 0, 0, 0, 8)).Skip(7).ToArray());
+                form.Close();
+            }
+        }
+
+        [Test]
         public void RtuFraming_CarriesCrcAndDropsFramesWithABadOne()
         {
             TabPage page = new TabPage("1");

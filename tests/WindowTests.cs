@@ -50,6 +50,24 @@ namespace ModbusTcpServer.Tests
         }
 
         [Test]
+        public void StatusBar_ShowsTheNewestMessage_WhileNoCounterWindowIsOpen()
+        {
+            using (MainForm form = Helpers.ShowMain())
+            {
+                ushort port = Helpers.FreePort();
+                Helpers.Get<ToolStripNumberControl>(form, "tsncPort").Value = port;
+                Helpers.Click(form, "撥號toolStripButton");
+                using (TcpClient c = Helpers.Connect(port))
+                {
+                    Helpers.Send(c, Helpers.Tcp(1, 6, 0, 1, 0x5A, 0xA5));
+                    ToolStripStatusLabel tip = Helpers.Get<ToolStripStatusLabel>(form, "ttsTip");
+                    Assert.IsTrue(Helpers.Pump(() => tip.Text == "Tx: 12 34 00 00 00 06 01 06 00 01 5A A5"));
+                }
+                form.Close();
+            }
+        }
+
+        [Test]
         public void MarkedTabTitle_StillNamesItsStation()
         {
             using (MainForm form = Helpers.ShowMain())
