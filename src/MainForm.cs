@@ -357,6 +357,7 @@ namespace ModbusTcpServer
             // error is reported once.
             if (CommMessageCenter.TcpServerErrorMessage != "")
             {
+                this.tscMode.Enabled = true;
                 colseComPort(true);
                 MessageBox.Show(CommMessageCenter.TcpServerErrorMessage , "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 CommMessageCenter.TcpServerErrorMessage = "";

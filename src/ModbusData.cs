@@ -158,8 +158,9 @@ namespace ModbusTcpServer
                 }
                 if (fc >= 5)
                 {
-                    // RtuSlave's writes return placeholders; the answer echoes the function,
-                    // the start and the value or quantity from the request.
+                    // RtuSlave's writes do not all return their answer (some are placeholders);
+                    // the answer echoes the function, the start and the value or quantity from
+                    // the request.
                     ret = new byte[5];
                     Array.Copy(frame, p, ret, 0, 5);
                     return ret;

@@ -88,8 +88,8 @@ namespace ModbusTcpServer
                 flpRegister.Controls.Add(Reg);
                 RegArray.Add(Reg);
             }
-            // 65535 - 35 = 65500; starts above that are refused.
-            if (RegStart > (65535 - 35) || CoilStart > (65535 - 35))
+            // 65535 - 63 = 65472; a higher start would label the last of the 64 points past 65535.
+            if (RegStart > (65535 - 63) || CoilStart > (65535 - 63))
             {
                 return false;
             }
@@ -173,8 +173,8 @@ namespace ModbusTcpServer
                     CoilArray[idx].Value = Value[i];
                 }
             }
-            // Byte 4 is 0xFF only when exactly one coil was written ON.
-            return new byte[] { Addr, 0x05, (byte)(CoilAddr >> 8), (byte)CoilAddr, (byte)(((Value.Length == 1) && Value[0] == true) ? 0xFF : 0x00), 0xFF };
+            // The multiple-coil answer: function 15, the start and the quantity written.
+            return new byte[] { Addr, 0x0F, (byte)(CoilAddr >> 8), (byte)CoilAddr, (byte)(Value.Length >> 8), (byte)Value.Length };
         }
 
         public byte[] writeCoil(byte Addr, ushort CoilAddr, bool Value)

@@ -25,11 +25,14 @@ namespace ModbusTcpServer.Tests
                     a = Helpers.Send(c, Helpers.Tcp(1, 3, 0, 3, 0, 3));
                     CollectionAssert.AreEqual(new byte[] { 0x12, 0x34, 0, 0, 0, 9, 1, 3, 6, 0, 1, 0x9C, 0x40, 0xFF, 0xFF }, a);
 
-                    // Coil 7 written ON reads back at once, before the UI has redrawn it.
+                    // Coil 7 written ON, then coils 8 and 9 written ON together, read back at
+                    // once, before the UI has redrawn them.
                     a = Helpers.Send(c, Helpers.Tcp(1, 5, 0, 7, 0xFF, 0));
                     CollectionAssert.AreEqual(new byte[] { 5, 0, 7, 0xFF, 0 }, a.Skip(7).ToArray());
+                    a = Helpers.Send(c, Helpers.Tcp(1, 15, 0, 8, 0, 2, 1, 3));
+                    CollectionAssert.AreEqual(new byte[] { 15, 0, 8, 0, 2 }, a.Skip(7).ToArray());
                     a = Helpers.Send(c, Helpers.Tcp(1, 1, 0, 0, 0, 16));
-                    CollectionAssert.AreEqual(new byte[] { 1, 2, 0x80, 0 }, a.Skip(7).ToArray());
+                    CollectionAssert.AreEqual(new byte[] { 1, 2, 0x80, 3 }, a.Skip(7).ToArray());
 
                     // The tab shows the writes within a second, and is marked as changed.
                     RtuSlave slave = (RtuSlave)form.Controls.Find("tabSlaves", true)[0].Controls[0].Controls[0];
@@ -38,6 +41,8 @@ namespace ModbusTcpServer.Tests
                     Assert.IsTrue(Helpers.Pump(() => Helpers.Get<NumericUpDown>(reg, "numR0").Value == -25536));
                     Assert.AreEqual("ON", Helpers.Get<PictureBox>(coil, "picC0").Tag);
                     Assert.AreEqual("1 *", slave.Parent.Text);
+                    // The station's own answer to a multiple-coil write names function 15 and the quantity.
+                    CollectionAssert.AreEqual(new byte[] { 1, 15, 0, 8, 0, 2 }, slave.writeCoil(1, 8, new[] { true, true }));
 
                     Helpers.Click(form, "挂斷toolStripButton");
                     Assert.AreEqual(0, c.GetStream().Read(new byte[8], 0, 8));
