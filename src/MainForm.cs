@@ -46,7 +46,7 @@ namespace ModbusTcpServer
             catch (Exception ex)
             {
                 this.tscMode.Enabled = true;
-                colseComPort(true);
+                closeComPort(true);
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);            
             }
 
@@ -55,11 +55,11 @@ namespace ModbusTcpServer
         private void 挂斷toolStripButton_Click(object sender, EventArgs e)
         {
             this.tscMode.Enabled = true;
-            colseComPort(false);
+            closeComPort(false);
             showMessage("Com Close");
         }
 
-        private void colseComPort(bool holdMessage)
+        private void closeComPort(bool holdMessage)
         {
             try
             {
@@ -347,7 +347,7 @@ namespace ModbusTcpServer
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Passing true suppresses error boxes while the form is closing.
-            colseComPort(true);
+            closeComPort(true);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -358,7 +358,7 @@ namespace ModbusTcpServer
             if (CommMessageCenter.TcpServerErrorMessage != "")
             {
                 this.tscMode.Enabled = true;
-                colseComPort(true);
+                closeComPort(true);
                 MessageBox.Show(CommMessageCenter.TcpServerErrorMessage , "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 CommMessageCenter.TcpServerErrorMessage = "";
             }
