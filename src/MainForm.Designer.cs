@@ -365,7 +365,7 @@ namespace ModbusTcpServer
             this.Name = "MainForm";
             this.Text = "PRIVOVO MODBUS TCP Server 模擬程式";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.tabSlaves.ResumeLayout(false);

@@ -84,7 +84,7 @@ namespace ModbusTcpServer
 
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             this.tscUnsigned.SelectedIndex = 0;
             this.tscMode.SelectedIndex = 0;
