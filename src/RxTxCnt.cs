@@ -67,10 +67,10 @@ namespace ModbusTcpServer
             int nLabel = 8;
             // Counts columns of 8 labels, e.g. 10 pages give (10 + 7) / 8 = 2 columns. With no
             // pages this is 0, and the width is then divided as for one column.
-            int nRow = (TabPages.Count + nLabel - 1) / 8;
+            int nCol = (TabPages.Count + nLabel - 1) / nLabel;
             int curRow = 0;
             int curCol = 0;
-            int dx = Width / Math.Max(nRow, 1);
+            int dx = Width / Math.Max(nCol, 1);
             int dy = (Height - 20) / nLabel;
             for (int i = 0; i < TabPages.Count; i++)
             {
