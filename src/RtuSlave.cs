@@ -128,7 +128,7 @@ namespace ModbusTcpServer
             // 127 registers make 254 data bytes, so the byte count still fits in retbuf[0].
             if (Len < 0 || Len > 127)
             {
-                return ModbusErr((byte)2);  // ILLEGAL_DATA_ADDRESS
+                return ModbusErr((byte)Modbus_Exception_Codes.ILLEGAL_DATA_ADDRESS);
             }
             
             // Byte 0 is the count, then each register high byte first, e.g. Len 3 gives 7 bytes
@@ -243,9 +243,9 @@ namespace ModbusTcpServer
             {
                 return null;
             }
-            if (Len < 0 || Len > 127)    // 127
+            if (Len < 0 || Len > 127)
             {
-                return ModbusErr((byte)2);  // ILLEGAL_DATA_ADDRESS
+                return ModbusErr((byte)Modbus_Exception_Codes.ILLEGAL_DATA_ADDRESS);
             }
             
             // Eight coils per byte, lowest bit first, e.g. Len 10 gives 2 data bytes, and the
