@@ -263,7 +263,7 @@ namespace ModbusTcpServer
 
                 // Caps how many stations one dialog can add, so the total stays at 128 or fewer.
                 // With 120 tabs at most 8 more are allowed.
-                Inp.Max = (decimal)(128 - tabSlaves.TabPages.Count);
+                Inp.Max = 128 - tabSlaves.TabPages.Count;
                 if (Inp.ShowDialog() == DialogResult.OK)
                 {
                     int id0 = Inp.value;

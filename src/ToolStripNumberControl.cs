@@ -48,7 +48,7 @@ namespace ModbusTcpServer
         {
             get
             {
-                return Control as NumericUpDown;
+                return Control;
             }
         }
         public decimal Maximum
