@@ -216,11 +216,11 @@ namespace ModbusTcpServer
                 change = false;
                 for (int i = 0; i < tabSlaves.TabPages.Count; i++)
                 {
-                    int Id = 0;
-                    int.TryParse(tabSlaves.TabPages[i].Text.TrimEnd(' ', '*'), out Id);
-                    if (id == Id)
+                    int tabId = 0;
+                    int.TryParse(tabSlaves.TabPages[i].Text.TrimEnd(' ', '*'), out tabId);
+                    if (id == tabId)
                     {
-                        id = Id + 1;
+                        id = tabId + 1;
                         if (id > 247)
                              id = 1;
                         change = true;
@@ -246,11 +246,11 @@ namespace ModbusTcpServer
             // tabs "2","1" give 2. getValidId below resolves any clash left over.
             for (int i = 0; i < tabSlaves.TabPages.Count; i++)
             {
-                int Id = 0;
-                int.TryParse(tabSlaves.TabPages[i].Text.TrimEnd(' ', '*'), out Id);
-                if (ndId == Id)
+                int tabId = 0;
+                int.TryParse(tabSlaves.TabPages[i].Text.TrimEnd(' ', '*'), out tabId);
+                if (ndId == tabId)
                 {
-                    ndId = Id + 1;
+                    ndId = tabId + 1;
                 }
 
                 if (ndId > 247)
@@ -298,15 +298,15 @@ namespace ModbusTcpServer
             {
                 if (MessageBox.Show("要刪除站號 " + tabSlaves.SelectedTab.Text + "?", "刪除", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    byte Id = 0;
+                    byte tabId = 0;
                     // The selected tab title, without the " *" change mark, is read back as the
                     // station address. Only the first slave with that address is removed from
                     // slaveArr, and its tab is then removed too.
-                    byte.TryParse(tabSlaves.SelectedTab.Text.TrimEnd(' ', '*'), out Id);
+                    byte.TryParse(tabSlaves.SelectedTab.Text.TrimEnd(' ', '*'), out tabId);
 
                     for (int i = 0; i < slaveArr.Count; i++)
                     {
-                        if (slaveArr[i].isAddr(Id))
+                        if (slaveArr[i].isAddr(tabId))
                         {
                             slaveArr.Remove(slaveArr[i]);
                             break;
