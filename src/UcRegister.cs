@@ -10,7 +10,7 @@ namespace ModbusTcpServer
 
         ushort newValue = 0;
         /// <summary>
-        /// Unlike UcCoil, the getter returns the pending value, not the displayed one.
+        /// As in UcCoil, the getter returns the pending value, not the displayed one.
         /// </summary>
         public ushort Value
         {
