@@ -45,7 +45,6 @@ namespace ModbusTcpServer
             }
             catch (Exception ex)
             {
-                this.tscMode.Enabled = true;
                 closeComPort(true);
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);            
             }
@@ -54,13 +53,14 @@ namespace ModbusTcpServer
 
         private void 挂斷toolStripButton_Click(object sender, EventArgs e)
         {
-            this.tscMode.Enabled = true;
             closeComPort(false);
             showMessage("Com Close");
         }
 
         private void closeComPort(bool holdMessage)
         {
+            // Every close unlocks the framing mode that opening locked.
+            this.tscMode.Enabled = true;
             try
             {
                 if ( Server != null && Server.IsOpen)
@@ -357,7 +357,6 @@ namespace ModbusTcpServer
             // error is reported once.
             if (CommMessageCenter.TcpServerErrorMessage != "")
             {
-                this.tscMode.Enabled = true;
                 closeComPort(true);
                 MessageBox.Show(CommMessageCenter.TcpServerErrorMessage , "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 CommMessageCenter.TcpServerErrorMessage = "";
